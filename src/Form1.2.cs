@@ -16,6 +16,14 @@ namespace secanalyz
     /// </summary>
     public partial class Form1 : System.Windows.Forms.Form
     {
+        private enum SecurityLevelFixedQ
+        {
+            Disabled,
+            NeverNotify,
+            Default,
+            Strongest,
+        }
+
         private bool FullyON {
             get {
                 RegistryKey rk = Registry.LocalMachine;

@@ -24,9 +24,17 @@ namespace secanalyz
             Configured = 0x40,
         }
 
+        [System.Runtime.InteropServices.DllImport("user32.dll")]
+        private static extern uint SendMessage(IntPtr hWnd, uint msg, uint wParam, uint lParam);
+
+        [System.Runtime.InteropServices.DllImport("wininet.dll")]
+        private static extern bool InternetGetConnectedState(out int lpdwFlags, int dwReserved);
+
+        static Type NetFwMgrType;
+
         static Form1()
         {
-            NetFwMgrType = System.Type.GetTypeFromProgID("HNetCfg.FwMgr", false);
+            NetFwMgrType = typeof(NetFwPolicy2Class);
         }
 
         private void Triggerer_Tick(object sender, EventArgs e)

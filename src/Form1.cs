@@ -22,6 +22,10 @@ namespace secanalyz
         string[] ant = new string[20];
         string[] fire = new string[20];
 
+        ManagementObjectCollection collection;
+        ManagementObjectCollection antispyware;
+        ManagementObjectCollection firewall;
+
         public Form1()
         {
 
