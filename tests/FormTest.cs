@@ -17,12 +17,16 @@ namespace secanalyz.Tests
         private readonly CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
         protected Form1 form;
 
-        protected Form1 Open(string locale = "en-US")
+        protected void Create(string locale = "en-US")
         {
             Registry.CurrentUser.CreateSubKey(@"Control Panel\International").SetValue("LocaleName", locale);
             form = new Form1();
+        }
+
+        protected void Open(string locale = "en-US")
+        {
+            Create(locale);
             form.Show();
-            return form;
         }
 
         public void Dispose()

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
-using Microsoft.Win32;
 using Sample;
 using Xunit;
 
@@ -112,8 +111,8 @@ namespace secanalyz.Tests
             {
                 try
                 {
-                    Registry.CurrentUser.CreateSubKey(@"Control Panel\International").SetValue("LocaleName", "en-US");
-                    using (form = new Form1())
+                    Create();
+                    using (form)
                     {
                         Assert.Equal(0, unshare(0x40000000));
                         form.Show();
