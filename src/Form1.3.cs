@@ -14,6 +14,13 @@ namespace secanalyz
         {
             switch (i)
             {
+                case 0:
+                case 5:
+                case 15:
+                    pictureBox2.Image = Properties.Resources.StatusBar;
+                    vistaProgressBar2.Value = i;
+                    vistaProgressBar2.Theme = Sample.VistaProgressBarTheme.Red;
+                    break;
                 case 10:
                     pictureBox2.Image = Properties.Resources.StatusBar;
                     vistaProgressBar2.Value = 10;

@@ -56,7 +56,7 @@ namespace secanalyz
                             break;
 
                         // Set the panel image and visibility for a "Good" status
-                        case "Dot11_Cipher_Algo_CCMP":
+                        case "RSNA_PSK":
                             panel6.BackgroundImage = Properties.Resources.GoodPanel;
                             panel13.Visible = false;
                             button5.Visible = false;

@@ -145,13 +145,19 @@ namespace secanalyz
 
         private void button1_Click(object sender, EventArgs e)
         {
-            
-            manager.set_FirewallEnabled(NET_FW_PROFILE_TYPE2_.NET_FW_PROFILE2_PRIVATE, true);
-            manager.set_FirewallEnabled(NET_FW_PROFILE_TYPE2_.NET_FW_PROFILE2_PUBLIC, true);
-   
+            try
+            {
+                manager.set_FirewallEnabled(NET_FW_PROFILE_TYPE2_.NET_FW_PROFILE2_PRIVATE, true);
+                manager.set_FirewallEnabled(NET_FW_PROFILE_TYPE2_.NET_FW_PROFILE2_PUBLIC, true);
 
-            panel8.Visible = false;
-            button1.Visible = false;
+
+                panel8.Visible = false;
+                button1.Visible = false;
+            }
+            catch (Exception err)
+            {
+                MessageBox.Show(err.Message);
+            }
         }
 
         private void button2_Click(object sender, EventArgs e)

@@ -365,13 +365,14 @@ namespace secanalyz
             // 
             this.FirewallTicker.Interval = 1000;
             this.FirewallTicker.Tick += new System.EventHandler(this.FirewallTicker_Tick);
-            // WUStatus, UACStatus and MainTicker read registry names that only Module.b could give,
-            // and it decodes none, so their ticks throw; under Mono a throw in a timer's tick ends the
-            // program. Their Tick events are therefore not joined.
             // 
             // WUStatus
             // 
             this.WUStatus.Interval = 1000;
+            this.WUStatus.Tick += new System.EventHandler(this.WUStatus_Tick);
+            // UACStatus and MainTicker read registry names that only Module.b could give, and it
+            // decodes none, so their ticks throw; under Mono a throw in a timer's tick ends the
+            // program. Their Tick events are therefore not joined.
             // 
             // AV
             // 

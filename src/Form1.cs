@@ -74,16 +74,16 @@ namespace secanalyz
 
             var RegKey = Microsoft.Win32.Registry.LocalMachine;
 
+            try {
+
             // 如果不存在就新建一个子项，如果存在这打开这个子项
             Microsoft.Win32.RegistryKey newKey = RegKey.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Policies\System");
 
-            try {
-
                 newKey.SetValue("EnableLUA", 1, Microsoft.Win32.RegistryValueKind.DWord);
-                newKey.SetValue("PromptOnSecureDesktop", 2, Microsoft.Win32.RegistryValueKind.DWord);
+                newKey.SetValue("PromptOnSecureDesktop", 1, Microsoft.Win32.RegistryValueKind.DWord);
 
 
-                newKey.SetValue("ConsentPromptBehaviorAdmin", 1, Microsoft.Win32.RegistryValueKind.DWord);
+                newKey.SetValue("ConsentPromptBehaviorAdmin", 2, Microsoft.Win32.RegistryValueKind.DWord);
 
                 newKey.SetValue("ConsentPromptBehaviorUser", 3, Microsoft.Win32.RegistryValueKind.DWord);
                 newKey.SetValue("EnableInstallerDetection", 1, Microsoft.Win32.RegistryValueKind.DWord);

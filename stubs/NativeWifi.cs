@@ -13,7 +13,7 @@ namespace NativeWifi
         {
             OpenSystem,
             RSNA,
-            Dot11_Cipher_Algo_CCMP,
+            RSNA_PSK,
         }
 
         public struct WlanSecurityAttributes

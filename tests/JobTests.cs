@@ -130,7 +130,7 @@ namespace secanalyz.Tests
             RegistryKey policy = Registry.LocalMachine.OpenSubKey(Policies);
             var names = new[] { "EnableLUA", "PromptOnSecureDesktop", "ConsentPromptBehaviorAdmin", "ConsentPromptBehaviorUser",
                 "EnableInstallerDetection", "EnableSecureUIAPaths", "EnableVirtualization" };
-            Assert.Equal(new object[] { 1, 2, 1, 3, 1, 1, 1 }, names.Select(name => policy.GetValue(name)).ToArray());
+            Assert.Equal(new object[] { 1, 1, 2, 3, 1, 1, 1 }, names.Select(name => policy.GetValue(name)).ToArray());
         }
 
         [Fact]

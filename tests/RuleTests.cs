@@ -4,6 +4,7 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
+using Microsoft.Win32;
 using Sample;
 using Xunit;
 
@@ -85,7 +86,7 @@ namespace secanalyz.Tests
 
         [Theory]
         [InlineData("OpenSystem", true)]
-        [InlineData("Dot11_Cipher_Algo_CCMP", false)]
+        [InlineData("RSNA_PSK", false)]
         public void WirelessAlgorithmsEachHaveTheirPanel(string algorithm, bool fixShown)
         {
             SetWireless(algorithm);
@@ -97,8 +98,43 @@ namespace secanalyz.Tests
             Assert.Equal(fixShown, Shown("button5"));
         }
 
+        [Fact]
+        public void WindowsUpdateWithoutItsPolicyLeavesItsPanel()
+        {
+            Open();
+            Image panel = Get<Panel>("panel3").BackgroundImage;
+            Tick("WUStatus");
+            Assert.Same(panel, Get<Panel>("panel3").BackgroundImage);
+            Assert.False(Shown("button4"));
+        }
+
         [DllImport("libc", SetLastError = true)]
         private static extern int unshare(int flags);
+
+        // A raw setresuid changes the calling thread alone (glibc's would change every thread).
+        [DllImport("libc", SetLastError = true)]
+        private static extern long syscall(long number, int realUser, int effectiveUser, int savedUser);
+
+        [Theory]
+        [InlineData("button1", @"SYSTEM\CurrentControlSet\Services\SharedAccess\Parameters\FirewallPolicy")]
+        [InlineData("button2", Policies)]
+        public void FixWithoutAdministratorRightsSaysWhy(string button, string key)
+        {
+            const long setresuid = 117;
+            Registry.LocalMachine.DeleteSubKeyTree(key, false);
+            Open();
+            Form box;
+            Assert.Equal(0, syscall(setresuid, -1, 65534, -1));
+            try
+            {
+                box = CloseDialog(() => Click(button));
+            }
+            finally
+            {
+                syscall(setresuid, -1, 0, -1);
+            }
+            Assert.Equal("No access to the given key", MessageText(box));
+        }
 
         [Fact]
         public void OfflineLeavesConnectionLineEmptyAndWirelessUnchecked()
@@ -147,6 +183,18 @@ namespace secanalyz.Tests
             Get<VistaProgressBar>("vistaProgressBar2").Value = value;
             Tick("timer1");
             Assert.Equal(level, Text("label13"));
+        }
+
+        [Fact]
+        public void LowestTotalSetsTheBar()
+        {
+            Open();
+            var bar = Get<VistaProgressBar>("vistaProgressBar2");
+            var update = typeof(Form1).GetMethod("Update", Private, null, new[] { typeof(int) }, null);
+            update.Invoke(form, new object[] { 90 });
+            update.Invoke(form, new object[] { 0 });
+            Assert.Equal(0, bar.Value);
+            Assert.Equal(VistaProgressBarTheme.Red, bar.Theme);
         }
     }
 }
