@@ -36,6 +36,7 @@ namespace secanalyz
                     int dp = (int)(subkeyDomain.GetValue(Module.b("", 1583210556)));
                     int sp = (int)(subkeyDomain.GetValue(Module.b("", 1642098433)));
                     int spp = (int)(subkeyDomain.GetValue(Module.b("", 146543093)));
+                    subkeyDomain.Close();
                     if (s == 1 && p == 2 && d == 1 && ss == 3 && dp == 1 && sp == 1 && spp == 1)
                         return true;
                     else
@@ -56,6 +57,7 @@ namespace secanalyz
                 RegistryKey subkeyDomain = rk;
 
                 SecurityLevelFixedQ settings = (SecurityLevelFixedQ)((int)(subkeyDomain.GetValue(Module.b("", 1436840964))));
+                subkeyDomain.Close();
                 switch (settings)
                 {
                     case SecurityLevelFixedQ.Disabled:
@@ -116,6 +118,7 @@ namespace secanalyz
                     {
                         firewall = 10;
                     }
+                    sc.Dispose();
                 }
                 catch (Exception)
                 {

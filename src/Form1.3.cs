@@ -133,6 +133,7 @@ namespace secanalyz
                         button3.Visible = true;
                         break;
                 }
+                sc.Dispose();
             }
             catch (Exception)
             {

@@ -19,6 +19,7 @@ namespace secanalyz
 		{
 			RegistryKey registryKey = Registry.LocalMachine.OpenSubKey(Module.b("'Hqfs`dh\u007f$-/@yt`Sn{{Q{qw|o\u007ff~3)", 1857662407));
 			int num = (int)(registryKey?.GetValue(Module.b("vBsl", 704593677)) ?? 0);
+			registryKey?.Close();
 			if (CultureInfo.CurrentUICulture.Name == Module.b("\u001bj", 1506080921))
 			{
 				if (num == 1)

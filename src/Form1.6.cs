@@ -56,7 +56,10 @@ namespace secanalyz
                     }
                     try
                     {
+                        Image previous = pictureBox4.Image;
                         pictureBox4.Image = icon.ToBitmap();
+                        previous?.Dispose();
+                        icon.Dispose();
                     }
                     catch (NullReferenceException)
                     {

@@ -144,6 +144,7 @@ namespace secanalyz
 
 
             collection = Searcher.Get();
+            Searcher.Dispose();
         }
 
         private void ANSP()
@@ -157,6 +158,7 @@ namespace secanalyz
 
 
             antispyware = Searcher.Get();
+            Searcher.Dispose();
         }
 
         private void TF()
@@ -170,6 +172,7 @@ namespace secanalyz
 
 
             firewall = Searcher.Get();
+            Searcher.Dispose();
         }
 
         NetFwTypeLib.INetFwPolicy2 manager = Activator.CreateInstance(NetFwMgrType) as NetFwTypeLib.INetFwPolicy2;
@@ -189,6 +192,7 @@ namespace secanalyz
                 int key5 = (int)mykey.GetValue("EnableInstallerDetection");
                 int key6 = (int)mykey.GetValue("EnableSecureUIAPaths");
                 int key7 = (int)mykey.GetValue("EnableVirtualization");
+                mykey.Close();
 
                 if ((key1 == 0x1) && (key2 == 0x5) && (key3 == 0x1) && (key4 == 0x3) && (key5 == 0x1) &&
                     (key6 == 0x1) && (key7 == 0x1))
@@ -216,6 +220,7 @@ namespace secanalyz
                 int key5 = (int)mykey.GetValue("EnableInstallerDetection");
                 int key6 = (int)mykey.GetValue("EnableSecureUIAPaths");
                 int key7 = (int)mykey.GetValue("EnableVirtualization");
+                mykey.Close();
 
                 if ((key1 == 0x1) && (key2 == 0x5) && (key3 == 0x0) && (key4 == 0x3) && (key5 == 0x1) && (key6 == 0x1) &&
                     (key7 == 0x1))

@@ -42,7 +42,10 @@ namespace secanalyz
 
                     namePath = ShellIcon.GetSmallIcon(AV["pathToSignedReportingExe"].ToString());
                 }
+                Image previous = pictureBox3.Image;
                 pictureBox3.Image = namePath.ToBitmap();
+                previous?.Dispose();
+                namePath.Dispose();
                 panel4.BackgroundImage = secanalyz.Properties.Resources._2;
             }
             if (collection.Count > 1)

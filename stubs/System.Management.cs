@@ -9,7 +9,7 @@ using Microsoft.Win32;
 
 namespace System.Management
 {
-    public class ManagementObjectSearcher
+    public class ManagementObjectSearcher : ComponentModel.Component
     {
         private readonly string scope;
         private readonly string query;
