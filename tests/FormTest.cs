@@ -13,6 +13,7 @@ namespace secanalyz.Tests
     public abstract class FormTest : IDisposable
     {
         protected const string Policies = @"SOFTWARE\Microsoft\Windows\CurrentVersion\Policies\System";
+        protected const string FirewallPolicy = @"SYSTEM\CurrentControlSet\Services\SharedAccess\Parameters\FirewallPolicy";
         protected const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
         private readonly CultureInfo culture = Thread.CurrentThread.CurrentUICulture;
         protected Form1 form;
@@ -97,9 +98,8 @@ namespace secanalyz.Tests
 
         protected static void SetFirewall(bool privateProfile, bool publicProfile)
         {
-            const string policy = @"SYSTEM\CurrentControlSet\Services\SharedAccess\Parameters\FirewallPolicy\";
-            Registry.LocalMachine.CreateSubKey(policy + "StandardProfile").SetValue("EnableFirewall", privateProfile ? 1 : 0);
-            Registry.LocalMachine.CreateSubKey(policy + "PublicProfile").SetValue("EnableFirewall", publicProfile ? 1 : 0);
+            Registry.LocalMachine.CreateSubKey(FirewallPolicy + @"\StandardProfile").SetValue("EnableFirewall", privateProfile ? 1 : 0);
+            Registry.LocalMachine.CreateSubKey(FirewallPolicy + @"\PublicProfile").SetValue("EnableFirewall", publicProfile ? 1 : 0);
         }
 
         // The instances of a Security Center class, each named and with the paths that the code reads.

@@ -116,7 +116,7 @@ namespace secanalyz.Tests
         private static extern long syscall(long number, int realUser, int effectiveUser, int savedUser);
 
         [Theory]
-        [InlineData("button1", @"SYSTEM\CurrentControlSet\Services\SharedAccess\Parameters\FirewallPolicy")]
+        [InlineData("button1", FirewallPolicy)]
         [InlineData("button2", Policies)]
         public void FixWithoutAdministratorRightsSaysWhy(string button, string key)
         {
