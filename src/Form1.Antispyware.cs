@@ -17,7 +17,7 @@ namespace secanalyz
             Icon icon = default(Icon);
             checked
             {
-                ANSP();
+                GetAntispywareProducts();
                 if (antispyware.Count == 0)
                 {
                     panel5.BackgroundImage = Resources._4;

@@ -17,8 +17,8 @@ namespace secanalyz
         private void AV_Tick(object sender, EventArgs e)
         {
             Icon namePath = null;
-            A();
-            if (collection.Count == 0)
+            GetAntivirusProducts();
+            if (antivirus.Count == 0)
             {
                 panel4.BackgroundImage = secanalyz.Properties.Resources._4;
                 pictureBox3.Image = secanalyz.Properties.Resources.alert;
@@ -29,9 +29,9 @@ namespace secanalyz
                 else
                     label15.Text = "WARNING: ANTIVIRUS COULD NOT BE FOUND.";
             }
-            if (collection.Count == 1)
+            if (antivirus.Count == 1)
             {
-                foreach (ManagementObject AV in collection)
+                foreach (ManagementObject AV in antivirus)
                 {
                     if (CultureInfo.CurrentUICulture.Name == "es-ES")
                         label15.Text = AV["displayName"].ToString() + " está en ejecución.";
@@ -48,7 +48,7 @@ namespace secanalyz
                 namePath.Dispose();
                 panel4.BackgroundImage = secanalyz.Properties.Resources._2;
             }
-            if (collection.Count > 1)
+            if (antivirus.Count > 1)
             {
                 if (CultureInfo.CurrentUICulture.Name == "pt-PT")
                     label15.Text = "ABORTAR! NÚMERO DE ANTIVÍRUS INVÁLIDO";

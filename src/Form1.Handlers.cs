@@ -162,7 +162,7 @@ namespace secanalyz
 
         private void button2_Click(object sender, EventArgs e)
         {
-            TUA();
+            TurnOnUac();
 
         }
 
@@ -178,7 +178,7 @@ namespace secanalyz
 
         private void button3_Click(object sender, EventArgs e)
         {
-            NAPON();
+            StartNapAgent();
         }
 
         private void pictureBox6_MouseDown(object sender, MouseEventArgs e)

@@ -10,7 +10,7 @@ namespace secanalyz
 {
     public partial class Form1 : Form
     {
-        void Update(int i)
+        void UpdateSecurityLevel(int i)
         {
             switch (i)
             {
@@ -148,37 +148,37 @@ namespace secanalyz
             { i = 3; }
             if (FullyON == true) { i = 4; }
             // 2 = bad , 3 = mod , 4 = good
-            UA(i);
+            UpdateStatusUac(i);
         }
 
-        private void UA(int i)
+        private void UpdateStatusUac(int i)
         {
             switch (i)
             {
                 //undefined
                 case 0:
                     panel10.BackgroundImage = secanalyz.Properties.Resources.AtRiskPanel;
-                    j = 5;
+                    uacScore = 5;
                     panel9.Visible = true;
                     button2.Visible = true;
                     break;
                 //bad
                 case 2:
                     panel10.BackgroundImage = Properties.Resources.WarningPanel;
-                    j = 10;
+                    uacScore = 10;
                     panel9.Visible = true;
                     button2.Visible = true;
                     break;
                 //bad
                 case 3:
                     panel10.BackgroundImage = Properties.Resources.WarningPanel;
-                    j = 10;
+                    uacScore = 10;
                     panel9.Visible = true;
                     button2.Visible = true;
                     break;
                 case 4:
                     panel10.BackgroundImage = secanalyz.Properties.Resources.GoodPanel;
-                    j = 15;
+                    uacScore = 15;
                     panel9.Visible = false;
                     button2.Visible = false;
                     break;

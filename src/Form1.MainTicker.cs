@@ -43,11 +43,11 @@ namespace secanalyz
                         return false;
             }
         }
-        #region Antispyware checker stuff
+        #region Security level
         private void MainTicker_Tick(object sender, EventArgs e)
         {
-                int updates = 0, antivirus = 0, firewall = 0, antispywareOnline = 0, firewallEnabled = 0,
-                    autoupdatesprogrammingsetting = 0, spywarethats = 0, uacLVL = 0;
+                int antivirusScore = 0, antispywareScore = 0, firewallServiceScore = 0, antispywareOnline = 0, firewallEnabledScore = 0,
+                    uacPolicyScore = 0, wirelessScore = 0, uacLVL = 0;
 
 
 
@@ -76,38 +76,38 @@ namespace secanalyz
                 }
                 if (IsDefault)
                 {
-                    autoupdatesprogrammingsetting = 10;
+                    uacPolicyScore = 10;
                 }
                 if (OnlyWhenProgMakeChanges)
                 {
-                    autoupdatesprogrammingsetting = 10;
+                    uacPolicyScore = 10;
                 }
                 if (FullyON)
                 {
-                    autoupdatesprogrammingsetting = 15;
+                    uacPolicyScore = 15;
                 }
 
 
-                try { if (collection.Count == 0) { } }
+                try { if (antivirus.Count == 0) { } }
                 catch { }
-                try { if (collection.Count == 1) { updates = 25; } }
+                try { if (antivirus.Count == 1) { antivirusScore = 25; } }
                 catch { }
                 try
                 {
-                    if (collection.Count > 1)
+                    if (antivirus.Count > 1)
                     {
                     }
                 }
                 catch { }
 
-                #region WMI Security Center Stuff. (Adds "antivirus" Q)
+                #region WMI Security Center Stuff. (Adds "antispyware" score)
                 try { if (antispyware.Count == 0) { } }
                 catch (System.NullReferenceException) { }
-                try { if (antispyware.Count == 1) { antivirus = 10; } }
+                try { if (antispyware.Count == 1) { antispywareScore = 10; } }
                 catch (System.NullReferenceException) { }
-                try { if (antispyware.Count > 1 && antispyware.Count < 3) { antivirus = 10; } }
+                try { if (antispyware.Count > 1 && antispyware.Count < 3) { antispywareScore = 10; } }
                 catch (System.NullReferenceException) { }
-                try { if (antispyware.Count > 2) { antivirus = 5; } }
+                try { if (antispyware.Count > 2) { antispywareScore = 5; } }
                 catch (System.NullReferenceException) { }
                 #endregion
                 #region Check Windows Firewall Service
@@ -116,22 +116,22 @@ namespace secanalyz
                     ServiceController sc = new ServiceController(Module.b("", 1533510583));
                     if (sc.Status == ServiceControllerStatus.Running)
                     {
-                        firewall = 10;
+                        firewallServiceScore = 10;
                     }
                     sc.Dispose();
                 }
                 catch (Exception)
                 {
-                    firewall = 10;
+                    firewallServiceScore = 10;
                 }
                 #endregion
                 #region Firewall in Use?
                 if (manager.get_FirewallEnabled(NET_FW_PROFILE_TYPE2_.NET_FW_PROFILE2_PRIVATE) && manager.get_FirewallEnabled(NET_FW_PROFILE_TYPE2_.NET_FW_PROFILE2_PUBLIC))
                 {
-                    firewallEnabled = 15;
+                    firewallEnabledScore = 15;
                 }
                 #endregion
-                #region Internet Top Three AntiSpyware Settings
+                #region Wireless security
                 // Set flags passed in.
                 int flags = 0;
 
@@ -157,34 +157,30 @@ namespace secanalyz
                         }
                         if (securityOptionsOfCurrentWifiConnection == Module.b("", 2081569134))
                         {
-                            spywarethats = 0;
+                            wirelessScore = 0;
                         }
                         else if (securityOptionsOfCurrentWifiConnection == Module.b("", 1973293743))
                         {
-                            spywarethats = 5;
+                            wirelessScore = 5;
                         }
                         else if (securityOptionsOfCurrentWifiConnection == Module.b("", 947092547))
                         {
-                            spywarethats = 10;
+                            wirelessScore = 10;
                         }
                     }
                     catch { }
                 }
                 else
                 {
-                    spywarethats = 10;
+                    wirelessScore = 10;
                 }
                 #endregion
 
 
 
 
-                int securitybreakdown = 0;
-                int error = 0;
-                securitybreakdown = updates + antivirus;
-                error = securitybreakdown + firewall;
-                int totalerror = error + antispywareOnline + autoupdatesprogrammingsetting + firewallEnabled + uacLVL + spywarethats;
-                Update(totalerror);
+                int total = antivirusScore + antispywareScore + firewallServiceScore + antispywareOnline + uacPolicyScore + firewallEnabledScore + uacLVL + wirelessScore;
+                UpdateSecurityLevel(total);
         }
         #endregion
     }

@@ -22,7 +22,7 @@ namespace secanalyz
         string[] ant = new string[20];
         string[] fire = new string[20];
 
-        ManagementObjectCollection collection;
+        ManagementObjectCollection antivirus;
         ManagementObjectCollection antispyware;
         ManagementObjectCollection firewall;
 
@@ -56,7 +56,7 @@ namespace secanalyz
         bool NAP_ = false;
         int wup = 0;
         int UAC = 0;
-        int j = 0;
+        int uacScore = 0;
 
 
         private string ReturnLanguageCode()
@@ -69,7 +69,7 @@ namespace secanalyz
             return value;
         }
 
-        private void TUA()
+        private void TurnOnUac()
         {
 
             var RegKey = Microsoft.Win32.Registry.LocalMachine;
@@ -105,7 +105,7 @@ namespace secanalyz
 
         }
 
-        private void NAPON()
+        private void StartNapAgent()
         {
 
             try
@@ -120,7 +120,7 @@ namespace secanalyz
             }
         }
 
-        private void FIREWALLON()
+        private void TurnOnFirewall()
         {
 
             try
@@ -133,7 +133,7 @@ namespace secanalyz
 
         }
 
-        private void A()
+        private void GetAntivirusProducts()
         {
             string scope = @"\\" + Dns.GetHostName() + @"\root\SecurityCenter2";
             string query = @"SELECT * FROM AntiVirusProduct";
@@ -143,11 +143,11 @@ namespace secanalyz
             ManagementObjectSearcher Searcher = new ManagementObjectSearcher(scope, query); //初始化 
 
 
-            collection = Searcher.Get();
+            antivirus = Searcher.Get();
             Searcher.Dispose();
         }
 
-        private void ANSP()
+        private void GetAntispywareProducts()
         {
             string scope = @"\\" + Dns.GetHostName() + @"\root\SecurityCenter2";
             string query = @"SELECT * FROM AntiSpywareProduct";
@@ -161,7 +161,7 @@ namespace secanalyz
             Searcher.Dispose();
         }
 
-        private void TF()
+        private void GetFirewallProducts()
         {
             string scope = @"\\" + Dns.GetHostName() + @"\root\SecurityCenter2";
             string query = @"SELECT * FROM FirewallProduct";

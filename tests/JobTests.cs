@@ -122,7 +122,7 @@ namespace secanalyz.Tests
         public void Job10_TurningUacOnWritesItsPolicy()
         {
             Open();
-            typeof(Form1).GetMethod("UA", Private).Invoke(form, new object[] { 0 });
+            typeof(Form1).GetMethod("UpdateStatusUac", Private).Invoke(form, new object[] { 0 });
             Assert.True(Shown("button2"));
 
             Assert.Null(CloseDialog(() => Click("button2")));

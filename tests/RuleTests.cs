@@ -190,7 +190,7 @@ namespace secanalyz.Tests
         {
             Open();
             var bar = Get<VistaProgressBar>("vistaProgressBar2");
-            var update = typeof(Form1).GetMethod("Update", Private, null, new[] { typeof(int) }, null);
+            var update = typeof(Form1).GetMethod("UpdateSecurityLevel", Private, null, new[] { typeof(int) }, null);
             update.Invoke(form, new object[] { 90 });
             update.Invoke(form, new object[] { 0 });
             Assert.Equal(0, bar.Value);
