@@ -34,9 +34,9 @@ namespace secanalyz
             InitializeComponent();
 
 
-            uint aaa = SendMessage(button1.Handle, 0x160C, 0x0, 0xffffffff);
-            uint bbb = SendMessage(button2.Handle, 0x160C, 0x0, 0xffffffff);
-            uint ccc = SendMessage(button3.Handle, 0x160C, 0x0, 0xffffffff);
+            SendMessage(button1.Handle, 0x160C, 0x0, 0xffffffff);
+            SendMessage(button2.Handle, 0x160C, 0x0, 0xffffffff);
+            SendMessage(button3.Handle, 0x160C, 0x0, 0xffffffff);
 
 
 
@@ -61,23 +61,18 @@ namespace secanalyz
 
         private string ReturnLanguageCode()
         {
-            var RegKey = Microsoft.Win32.Registry.CurrentUser;
+            Microsoft.Win32.RegistryKey internationalKey = Microsoft.Win32.Registry.CurrentUser.OpenSubKey(@"Control Panel\International");
 
-            Microsoft.Win32.RegistryKey newKey = RegKey.OpenSubKey(@"Control Panel\International");
-            var value = newKey.GetValue("LocaleName") as string;
-
-            return value;
+            return internationalKey.GetValue("LocaleName") as string;
         }
 
         private void TurnOnUac()
         {
 
-            var RegKey = Microsoft.Win32.Registry.LocalMachine;
-
             try {
 
             // 如果不存在就新建一个子项，如果存在这打开这个子项
-            Microsoft.Win32.RegistryKey newKey = RegKey.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Policies\System");
+            Microsoft.Win32.RegistryKey newKey = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Policies\System");
 
                 newKey.SetValue("EnableLUA", 1, Microsoft.Win32.RegistryValueKind.DWord);
                 newKey.SetValue("PromptOnSecureDesktop", 1, Microsoft.Win32.RegistryValueKind.DWord);
@@ -93,7 +88,7 @@ namespace secanalyz
 
             catch (Exception err)
             {
-                DialogResult result = MessageBox.Show(err.Message);
+                MessageBox.Show(err.Message);
             }
             try
             {
@@ -116,7 +111,7 @@ namespace secanalyz
             }
             catch (Exception err)
             {
-                DialogResult result = MessageBox.Show(err.Message);
+                MessageBox.Show(err.Message);
             }
         }
 
@@ -128,7 +123,7 @@ namespace secanalyz
             }
             catch (Exception err)
             {
-                DialogResult result = MessageBox.Show(err.Message);
+                MessageBox.Show(err.Message);
             }
 
         }
@@ -185,17 +180,17 @@ namespace secanalyz
                 Microsoft.Win32.RegistryKey mykey = Microsoft.Win32.Registry.LocalMachine
                                                              .OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Policies\\System");
 
-                int key1 = (int)mykey.GetValue("EnableLUA");
-                int key2 = (int)mykey.GetValue("ConsentPromptBehaviorAdmin");
-                int key3 = (int)mykey.GetValue("PromptOnSecureDesktop");
-                int key4 = (int)mykey.GetValue("ConsentPromptBehaviorUser");
-                int key5 = (int)mykey.GetValue("EnableInstallerDetection");
-                int key6 = (int)mykey.GetValue("EnableSecureUIAPaths");
-                int key7 = (int)mykey.GetValue("EnableVirtualization");
+                int enableLua = (int)mykey.GetValue("EnableLUA");
+                int consentPromptBehaviorAdmin = (int)mykey.GetValue("ConsentPromptBehaviorAdmin");
+                int promptOnSecureDesktop = (int)mykey.GetValue("PromptOnSecureDesktop");
+                int consentPromptBehaviorUser = (int)mykey.GetValue("ConsentPromptBehaviorUser");
+                int enableInstallerDetection = (int)mykey.GetValue("EnableInstallerDetection");
+                int enableSecureUIAPaths = (int)mykey.GetValue("EnableSecureUIAPaths");
+                int enableVirtualization = (int)mykey.GetValue("EnableVirtualization");
                 mykey.Close();
 
-                if ((key1 == 0x1) && (key2 == 0x5) && (key3 == 0x1) && (key4 == 0x3) && (key5 == 0x1) &&
-                    (key6 == 0x1) && (key7 == 0x1))
+                if ((enableLua == 0x1) && (consentPromptBehaviorAdmin == 0x5) && (promptOnSecureDesktop == 0x1) && (consentPromptBehaviorUser == 0x3) && (enableInstallerDetection == 0x1) &&
+                    (enableSecureUIAPaths == 0x1) && (enableVirtualization == 0x1))
                 {
                     return true;
                 }
@@ -213,17 +208,17 @@ namespace secanalyz
                 Microsoft.Win32.RegistryKey mykey = Microsoft.Win32.Registry.LocalMachine
                                                             .OpenSubKey("SOFTWARE\\Microsoft\\Windows\\CurrentVersion\\Policies\\System");
 
-                int key1 = (int)mykey.GetValue("EnableLUA");
-                int key2 = (int)mykey.GetValue("ConsentPromptBehaviorAdmin");
-                int key3 = (int)mykey.GetValue("PromptOnSecureDesktop");
-                int key4 = (int)mykey.GetValue("ConsentPromptBehaviorUser");
-                int key5 = (int)mykey.GetValue("EnableInstallerDetection");
-                int key6 = (int)mykey.GetValue("EnableSecureUIAPaths");
-                int key7 = (int)mykey.GetValue("EnableVirtualization");
+                int enableLua = (int)mykey.GetValue("EnableLUA");
+                int consentPromptBehaviorAdmin = (int)mykey.GetValue("ConsentPromptBehaviorAdmin");
+                int promptOnSecureDesktop = (int)mykey.GetValue("PromptOnSecureDesktop");
+                int consentPromptBehaviorUser = (int)mykey.GetValue("ConsentPromptBehaviorUser");
+                int enableInstallerDetection = (int)mykey.GetValue("EnableInstallerDetection");
+                int enableSecureUIAPaths = (int)mykey.GetValue("EnableSecureUIAPaths");
+                int enableVirtualization = (int)mykey.GetValue("EnableVirtualization");
                 mykey.Close();
 
-                if ((key1 == 0x1) && (key2 == 0x5) && (key3 == 0x0) && (key4 == 0x3) && (key5 == 0x1) && (key6 == 0x1) &&
-                    (key7 == 0x1))
+                if ((enableLua == 0x1) && (consentPromptBehaviorAdmin == 0x5) && (promptOnSecureDesktop == 0x0) && (consentPromptBehaviorUser == 0x3) && (enableInstallerDetection == 0x1) && (enableSecureUIAPaths == 0x1) &&
+                    (enableVirtualization == 0x1))
                 {
                     return true;
                 }
