@@ -14,92 +14,77 @@ namespace secanalyz
     {
         private void Antispyware_Tick(object sender, EventArgs e)
         {
-            Icon icon = default(Icon);
-            checked
+            Icon icon = null;
+            GetAntispywareProducts();
+            if (antispyware.Count == 0)
             {
-                GetAntispywareProducts();
-                if (antispyware.Count == 0)
-                {
-                    panel5.BackgroundImage = Resources._4;
-                }
-                if (antispyware.Count == 1)
-                {
-                    ManagementObjectCollection.ManagementObjectEnumerator managementObjectEnumerator = antispyware.GetEnumerator();
-                    try
-                    {
-                        while (managementObjectEnumerator.MoveNext())
-                        {
-                            ManagementObject managementObject = (ManagementObject)managementObjectEnumerator.Current;
-                            if (CultureInfo.CurrentUICulture.Name == "ru-RU")
-                            {
-                                label16.Text = managementObject["displayName"].ToString() + "  установлен и проактивен.";
-                            }
-                            else if (CultureInfo.CurrentUICulture.Name == "nl-NL")
-                            {
-                                label16.Text = managementObject["displayName"].ToString() + "  is actief en aangesloten.";
-                            }
-                            else
-                            {
-                                label16.Text = managementObject["displayName"].ToString() + "  installed and proactive.";
-                            }
-                            string filePath = managementObject["pathToSignedProductExe"].ToString();
-                            filePath = filePath.Replace("%systemroot%", "C:\\WINDOWS");
-                            icon = ShellIcon.GetSmallIcon(filePath);
-                        }
-                    }
-                    finally
-                    {
-                        if (managementObjectEnumerator != null)
-                        {
-                            ((IDisposable)managementObjectEnumerator).Dispose();
-                        }
-                    }
-                    try
-                    {
-                        Image previous = pictureBox4.Image;
-                        pictureBox4.Image = icon.ToBitmap();
-                        previous?.Dispose();
-                        icon.Dispose();
-                    }
-                    catch (NullReferenceException)
-                    {
-                    }
-                    panel5.BackgroundImage = Resources._2;
-                }
-                if (antispyware.Count > 1 && antispyware.Count < 3)
+                panel5.BackgroundImage = Resources._4;
+            }
+            if (antispyware.Count == 1)
+            {
+                foreach (ManagementObject managementObject in antispyware)
                 {
                     if (CultureInfo.CurrentUICulture.Name == "ru-RU")
                     {
-                        label16.Text = "Внимание! - Установлено и активно более 1-го антишпионского ПО!";
+                        label16.Text = managementObject["displayName"].ToString() + "  установлен и проактивен.";
                     }
                     else if (CultureInfo.CurrentUICulture.Name == "nl-NL")
                     {
-                        label16.Text = "Let op! - Meer dan 1 antispyware, is geïnstalleerd en is actief!";
+                        label16.Text = managementObject["displayName"].ToString() + "  is actief en aangesloten.";
                     }
                     else
                     {
-                        label16.Text = "Warning! - More than 1 antispyware, is installed and is actief!";
+                        label16.Text = managementObject["displayName"].ToString() + "  installed and proactive.";
                     }
-                    pictureBox4.Image = Resources.diagperf_133;
-                    panel5.BackgroundImage = Resources._2;
+                    string filePath = managementObject["pathToSignedProductExe"].ToString();
+                    filePath = filePath.Replace("%systemroot%", "C:\\WINDOWS");
+                    icon = ShellIcon.GetSmallIcon(filePath);
                 }
-                if (antispyware.Count > 2)
+                try
                 {
-                    if (CultureInfo.CurrentUICulture.Name == "ru-RU")
-                    {
-                        label16.Text = "Внимание! - Установлено более 2-х антишпионских программ, и хотя бы одна из них активна и проактивна!";
-                    }
-                    else if (CultureInfo.CurrentUICulture.Name == "nl-NL")
-                    {
-                        label16.Text = "Let op! - Meer dan 2 antispyware- programma's, is geïnstalleerd en tenminste een daarvan is actief!";
-                    }
-                    else
-                    {
-                        label16.Text = "Warning! - More than 2 antispyware, is installed and is actief!";
-                    }
-                    pictureBox4.Image = Resources.diagperf_133;
-                    panel5.BackgroundImage = Resources._3;
+                    Image previous = pictureBox4.Image;
+                    pictureBox4.Image = icon.ToBitmap();
+                    previous?.Dispose();
+                    icon.Dispose();
                 }
+                catch (NullReferenceException)
+                {
+                }
+                panel5.BackgroundImage = Resources._2;
+            }
+            if (antispyware.Count > 1 && antispyware.Count < 3)
+            {
+                if (CultureInfo.CurrentUICulture.Name == "ru-RU")
+                {
+                    label16.Text = "Внимание! - Установлено и активно более 1-го антишпионского ПО!";
+                }
+                else if (CultureInfo.CurrentUICulture.Name == "nl-NL")
+                {
+                    label16.Text = "Let op! - Meer dan 1 antispyware, is geïnstalleerd en is actief!";
+                }
+                else
+                {
+                    label16.Text = "Warning! - More than 1 antispyware, is installed and is actief!";
+                }
+                pictureBox4.Image = Resources.diagperf_133;
+                panel5.BackgroundImage = Resources._2;
+            }
+            if (antispyware.Count > 2)
+            {
+                if (CultureInfo.CurrentUICulture.Name == "ru-RU")
+                {
+                    label16.Text = "Внимание! - Установлено более 2-х антишпионских программ, и хотя бы одна из них активна и проактивна!";
+                }
+                else if (CultureInfo.CurrentUICulture.Name == "nl-NL")
+                {
+                    label16.Text = "Let op! - Meer dan 2 antispyware- programma's, is geïnstalleerd en tenminste een daarvan is actief!";
+                }
+                else
+                {
+                    label16.Text = "Warning! - More than 2 antispyware, is installed and is actief!";
+                }
+                pictureBox4.Image = Resources.diagperf_133;
+                panel5.BackgroundImage = Resources._3;
             }
         }
     }

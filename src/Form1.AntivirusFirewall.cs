@@ -16,7 +16,7 @@ namespace secanalyz
         #region Antivirus
         private void AV_Tick(object sender, EventArgs e)
         {
-            Icon namePath = null;
+            Icon icon = null;
             GetAntivirusProducts();
             if (antivirus.Count == 0)
             {
@@ -31,21 +31,21 @@ namespace secanalyz
             }
             if (antivirus.Count == 1)
             {
-                foreach (ManagementObject AV in antivirus)
+                foreach (ManagementObject product in antivirus)
                 {
                     if (CultureInfo.CurrentUICulture.Name == "es-ES")
-                        label15.Text = AV["displayName"].ToString() + " está en ejecución.";
+                        label15.Text = product["displayName"].ToString() + " está en ejecución.";
                     else if (CultureInfo.CurrentUICulture.Name == "it-IT")
-                        label15.Text = AV["displayName"].ToString() + " attualmente in funzione.";
+                        label15.Text = product["displayName"].ToString() + " attualmente in funzione.";
                     else
-                        label15.Text = AV["displayName"].ToString() + " is currently running.";
+                        label15.Text = product["displayName"].ToString() + " is currently running.";
 
-                    namePath = ShellIcon.GetSmallIcon(AV["pathToSignedReportingExe"].ToString());
+                    icon = ShellIcon.GetSmallIcon(product["pathToSignedReportingExe"].ToString());
                 }
                 Image previous = pictureBox3.Image;
-                pictureBox3.Image = namePath.ToBitmap();
+                pictureBox3.Image = icon.ToBitmap();
                 previous?.Dispose();
-                namePath.Dispose();
+                icon.Dispose();
                 panel4.BackgroundImage = secanalyz.Properties.Resources._2;
             }
             if (antivirus.Count > 1)
@@ -66,37 +66,24 @@ namespace secanalyz
 
         private void FirewallTicker_Tick(object sender, EventArgs e)
         {
-            while (true)
+            bool privateEnabled = manager.get_FirewallEnabled(NET_FW_PROFILE_TYPE2_.NET_FW_PROFILE2_PRIVATE);
+            bool publicEnabled = manager.get_FirewallEnabled(NET_FW_PROFILE_TYPE2_.NET_FW_PROFILE2_PUBLIC);
+
+            if (!privateEnabled && !publicEnabled)
             {
-                bool v4enabled;
-                bool v6enabled = false;
-
-                v4enabled = manager.get_FirewallEnabled(NET_FW_PROFILE_TYPE2_.NET_FW_PROFILE2_PRIVATE);
-                v6enabled = manager.get_FirewallEnabled(NET_FW_PROFILE_TYPE2_.NET_FW_PROFILE2_PUBLIC);
-
-                int status = 0;
-
-                if (!v4enabled && !v6enabled)
-                {
-                    status = 0;
-                    UpdateStatusFirewall(status);
-                }
-                else if (v4enabled && !v6enabled)
-                {
-                    status = 0;
-                    UpdateStatusFirewall(status);
-                }
-                else if (!v4enabled && v6enabled)
-                {
-                    status = 0;
-                    UpdateStatusFirewall(status);
-                }
-                else if (v4enabled && v6enabled)
-                {
-                    status = 1;
-                    UpdateStatusFirewall(status);
-                }
-                break;
+                UpdateStatusFirewall(0);
+            }
+            else if (privateEnabled && !publicEnabled)
+            {
+                UpdateStatusFirewall(0);
+            }
+            else if (!privateEnabled && publicEnabled)
+            {
+                UpdateStatusFirewall(0);
+            }
+            else if (privateEnabled && publicEnabled)
+            {
+                UpdateStatusFirewall(1);
             }
 
         }
