@@ -104,29 +104,27 @@ namespace secanalyz
         {
             
             string connectionstatechange = null;
-            int dwReasonCode = 0;
             int lpdwFlags;
-            bool connected;
 
 
 
-            connected = InternetGetConnectedState(out lpdwFlags, dwReasonCode);
+            bool connected = InternetGetConnectedState(out lpdwFlags, 0);
 
             if (connected){
 
                 try{
 
-                    WlanClient result = new WlanClient();
-                    WlanClient.WlanInterface[] interfaces = result.Interfaces;
+                    WlanClient client = new WlanClient();
+                    WlanClient.WlanInterface[] interfaces = client.Interfaces;
                   
-                    string cipher = interfaces[0].CurrentConnection.wlanSecurityAttributes.dot11AuthAlgorithm.ToString();
+                    string authentication = interfaces[0].CurrentConnection.wlanSecurityAttributes.dot11AuthAlgorithm.ToString();
 
-                    if (cipher.Contains("IEEE80211_"))
+                    if (authentication.Contains("IEEE80211_"))
                     {
-                        cipher = cipher.Replace("IEEE80211_", "");
+                        authentication = authentication.Replace("IEEE80211_", "");
                     }
 
-                    connectionstatechange = label18.Text + " Authentication: " + cipher;
+                    connectionstatechange = label18.Text + " Authentication: " + authentication;
 
 
                 }
@@ -204,8 +202,8 @@ namespace secanalyz
 
         private void pictureBox6_Click(object sender, EventArgs e)
         {
-            var form1 = new Form7();
-            form1.ShowDialog();
+            var form = new Form7();
+            form.ShowDialog();
         }
 
 private void button5_Click(object sender, EventArgs e)
@@ -224,13 +222,12 @@ private void pictureBox8_Click(object sender, EventArgs e)
 {
     try
             {
-                string wipedataUrl = ("http://www.downloads.example/public/downloads/");
-                Process.Start(wipedataUrl);
+                string downloadsUrl = "http://www.downloads.example/public/downloads/";
+                Process.Start(downloadsUrl);
             }
             catch (Exception ex)
             {
-                string text = ex.Message;
-                System.Windows.Forms.MessageBox.Show(text);
+                System.Windows.Forms.MessageBox.Show(ex.Message);
             }
 }
     }

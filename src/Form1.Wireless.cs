@@ -17,21 +17,17 @@ namespace secanalyz
                     WlanClient client = new WlanClient();
 
 
-                    // Initialize the authentication variable to null
-                    string authentication = null;
                     // Get the current connection of the first wireless interface on the user's computer
                     Wlan.WlanConnectionAttributes connAttributes = client.Interfaces[0].CurrentConnection;
 
                     // Get the authentication type being used by the Wi-Fi connection
-                    authentication = connAttributes.wlanSecurityAttributes.dot11AuthAlgorithm.ToString();
+                    string authentication = connAttributes.wlanSecurityAttributes.dot11AuthAlgorithm.ToString();
 
                     // Check if the authentication string contains the comma character
                     if (authentication.Contains(","))
                     {
                         // Remove the commas from the authentication string
-                        const string comma = ",";
-                        const string empty = "";
-                        authentication = authentication.Replace(comma, empty);
+                        authentication = authentication.Replace(",", "");
                     }
 
                     // Check the authentication type and set the appropriate panel images and visibility
